@@ -5,14 +5,6 @@ using UnityEngine;
 /// </summary>
 [System.Serializable]
 public class Specs : Gunpowder {
-
-  
-
-	public Specs () {
-
-	}
-
-
   public override void run () {
     describe ("Pizza Eater", 
       new System.Action(() => {
